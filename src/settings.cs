@@ -211,10 +211,10 @@ namespace youTubeDLFrontEnd {
                             if ( settingPair[0].ToLower().StartsWith( "maxdownloadthreads" ) ) {
                                 Int16 threadVal = 1;
                                 // A value that fails to parse leaves threadVal at 0, which the
-                                // next line raises to 1. A value of 9 is stored as 6.
+                                // next line raises to 1. Values above the box's 32 are capped.
                                 Int16.TryParse( settingPair[1], out threadVal );
                                 if ( threadVal < 1 ) { threadVal = 1; }
-                                if ( threadVal > 6 ) { threadVal = 6; }
+                                if ( threadVal > 32 ) { threadVal = 32; }
                                 downloadThreadsNum.Value = (decimal)threadVal;
                             }
 
