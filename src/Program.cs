@@ -7,10 +7,10 @@ namespace youTubeDLFrontEnd {
 		/// The main entry point for the application.
 		/// </summary>
 		[STAThread]
-		static void Main() {
+		static void Main( string[] args ) {
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault( false );
-			Application.Run( new youTubeDLFrontEnd() );
+			Application.Run( new youTubeDLFrontEnd( args ) );
 		}
 	}
 }

@@ -322,7 +322,7 @@ namespace youTubeDLFrontEnd {
 			// Get columns sizes
 			string finalSettings = "";
             string colString = "";
-            for(int i=0;i<5;i++){
+            for(int i=0;i<6;i++){
                 colString = colString + columnSizes[i].ToString() + " ";
             }
             colString = colString.Trim();

@@ -23,6 +23,7 @@ namespace youTubeDLFrontEnd {
 		/// the contents of this method with the code editor.
 		/// </summary>
 		private void InitializeComponent() {
+			this.components = new System.ComponentModel.Container();
 			this.urlBox = new System.Windows.Forms.TextBox();
 			this.addBtn = new System.Windows.Forms.Button();
 			this.settingsBtn = new System.Windows.Forms.Button();
@@ -34,6 +35,13 @@ namespace youTubeDLFrontEnd {
 			this.statusColumn = new System.Windows.Forms.ColumnHeader();
 			this.outputColumn = new System.Windows.Forms.ColumnHeader();
 			this.logBox = new System.Windows.Forms.TextBox();
+			this.watchClipboardCheck = new System.Windows.Forms.CheckBox();
+			this.trayIcon = new System.Windows.Forms.NotifyIcon(this.components);
+			this.trayMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+			this.showMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.clipboardTimer = new System.Windows.Forms.Timer(this.components);
+			this.trayMenu.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// urlBox
@@ -42,8 +50,20 @@ namespace youTubeDLFrontEnd {
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.urlBox.Location = new System.Drawing.Point(12, 14);
 			this.urlBox.Name = "urlBox";
-			this.urlBox.Size = new System.Drawing.Size(700, 20);
+			this.urlBox.Size = new System.Drawing.Size(590, 20);
 			this.urlBox.TabIndex = 0;
+			// 
+			// watchClipboardCheck
+			// 
+			this.watchClipboardCheck.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.watchClipboardCheck.AutoSize = true;
+			this.watchClipboardCheck.Location = new System.Drawing.Point(608, 16);
+			this.watchClipboardCheck.Name = "watchClipboardCheck";
+			this.watchClipboardCheck.Size = new System.Drawing.Size(104, 17);
+			this.watchClipboardCheck.TabIndex = 5;
+			this.watchClipboardCheck.Text = "Watch Clipboard";
+			this.watchClipboardCheck.UseVisualStyleBackColor = true;
+			this.watchClipboardCheck.CheckedChanged += new System.EventHandler(this.watchClipboardCheck_CheckedChanged);
 			// 
 			// addBtn
 			// 
@@ -129,12 +149,47 @@ namespace youTubeDLFrontEnd {
 			this.logBox.Size = new System.Drawing.Size(862, 110);
 			this.logBox.TabIndex = 4;
 			// 
+			// trayIcon
+			// 
+			this.trayIcon.ContextMenuStrip = this.trayMenu;
+			this.trayIcon.Visible = true;
+			this.trayIcon.DoubleClick += new System.EventHandler(this.showWindow);
+			// 
+			// trayMenu
+			// 
+			this.trayMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.showMenuItem,
+            this.exitMenuItem});
+			this.trayMenu.Name = "trayMenu";
+			this.trayMenu.Size = new System.Drawing.Size(104, 48);
+			// 
+			// showMenuItem
+			// 
+			this.showMenuItem.Name = "showMenuItem";
+			this.showMenuItem.Size = new System.Drawing.Size(103, 22);
+			this.showMenuItem.Text = "Show";
+			this.showMenuItem.Click += new System.EventHandler(this.showWindow);
+			// 
+			// exitMenuItem
+			// 
+			this.exitMenuItem.Name = "exitMenuItem";
+			this.exitMenuItem.Size = new System.Drawing.Size(103, 22);
+			this.exitMenuItem.Text = "Exit";
+			this.exitMenuItem.Click += new System.EventHandler(this.exitMenuItem_Click);
+			// 
+			// clipboardTimer
+			// 
+			this.clipboardTimer.Enabled = true;
+			this.clipboardTimer.Interval = 1000;
+			this.clipboardTimer.Tick += new System.EventHandler(this.clipboardTimer_Tick);
+			// 
 			// youTubeDLFrontEnd
 			// 
 			this.AcceptButton = this.addBtn;
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(886, 469);
+			this.Controls.Add(this.watchClipboardCheck);
 			this.Controls.Add(this.logBox);
 			this.Controls.Add(this.downloadList);
 			this.Controls.Add(this.settingsBtn);
@@ -142,6 +197,9 @@ namespace youTubeDLFrontEnd {
 			this.Controls.Add(this.urlBox);
 			this.Name = "youTubeDLFrontEnd";
 			this.Text = "youTubeDLFrontEnd";
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.youTubeDLFrontEnd_FormClosing);
+			this.Shown += new System.EventHandler(this.youTubeDLFrontEnd_Shown);
+			this.trayMenu.ResumeLayout(false);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 
@@ -160,5 +218,11 @@ namespace youTubeDLFrontEnd {
 		private System.Windows.Forms.ColumnHeader statusColumn;
 		private System.Windows.Forms.ColumnHeader outputColumn;
 		private System.Windows.Forms.TextBox logBox;
+		private System.Windows.Forms.CheckBox watchClipboardCheck;
+		private System.Windows.Forms.NotifyIcon trayIcon;
+		private System.Windows.Forms.ContextMenuStrip trayMenu;
+		private System.Windows.Forms.ToolStripMenuItem showMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem exitMenuItem;
+		private System.Windows.Forms.Timer clipboardTimer;
 	}
 }

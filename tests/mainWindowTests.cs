@@ -71,11 +71,19 @@ namespace youTubeDLFrontEnd.Tests {
 			Assert.True( done() );
 		}
 
-		youTubeDLFrontEnd start( string ini ) {
+		static void pump( double seconds ) {
+			DateTime end = DateTime.Now.AddSeconds( seconds );
+			while ( DateTime.Now < end ) {
+				Application.DoEvents();
+				Thread.Sleep( 20 );
+			}
+		}
+
+		youTubeDLFrontEnd start( string ini, params string[] args ) {
 			if ( ini != null ) {
 				File.WriteAllText( "youTubeDLFrontEnd_settings.ini", ini );
 			}
-			youTubeDLFrontEnd form = new youTubeDLFrontEnd();
+			youTubeDLFrontEnd form = new youTubeDLFrontEnd( args );
 			form.Show();
 			return form;
 		}
@@ -184,6 +192,73 @@ namespace youTubeDLFrontEnd.Tests {
 			run = Registry.CurrentUser.OpenSubKey( "Software\\Microsoft\\Windows\\CurrentVersion\\Run" );
 			Assert.Null( run.GetValue( "HDHR-VCR" ) );
 			Assert.False( File.Exists( shortcut ) );
+			form.Dispose();
+		}
+	
+		[Fact]
+		public void closeToTrayHidesAndExitQuits() {
+			youTubeDLFrontEnd form = start( "pathToYoutubeDL: " + ytdl + "\nhideOnClose: true\n" );
+			Assert.True( field<NotifyIcon>( form, "trayIcon" ).Visible );
+			form.Close();
+			Assert.False( form.IsDisposed );
+			Assert.False( form.Visible );
+			field<ToolStripMenuItem>( form, "showMenuItem" ).PerformClick();
+			Assert.True( form.Visible );
+			field<ToolStripMenuItem>( form, "exitMenuItem" ).PerformClick();
+			Assert.True( form.IsDisposed );
+		}
+
+		[Fact]
+		public void startHiddenArgumentHidesTheWindow() {
+			youTubeDLFrontEnd form = start( "pathToYoutubeDL: " + ytdl + "\n", "-starthidden" );
+			pump( 0.5 );
+			Assert.False( form.Visible );
+			form.Dispose();
+		}
+
+		[Fact]
+		public void quittingKeepsWidthsPlacementAndUnfinishedDownloads() {
+			string ini = "pathToYoutubeDL: " + ytdl + "\nrememberDownloads: true\n";
+			youTubeDLFrontEnd form = start( ini );
+			field<NumericUpDown>( form.settingsForm, "downloadThreadsNum" ).Value = 0;
+			form.addDownload( baseUrl + "a.mp4" );
+			form.addDownload( baseUrl + "b.mp4" );
+			field<ListView>( form, "downloadList" ).Columns[5].Width = 321;
+			form.Bounds = new System.Drawing.Rectangle( 50, 60, 700, 400 );
+			form.Close();
+			ini = File.ReadAllText( "youTubeDLFrontEnd_settings.ini" );
+			Assert.Contains( "columnSizes: 20 250 200 30 200 321", ini );
+			Assert.Contains( "windowPlacement: 50 60 700 400 0", ini );
+
+			form = start( null );
+			Assert.Equal( 321, field<ListView>( form, "downloadList" ).Columns[5].Width );
+			Assert.Equal( new System.Drawing.Rectangle( 50, 60, 700, 400 ), form.Bounds );
+			Assert.Equal( baseUrl + "b.mp4", status( form, 1, 1 ) );
+			waitFor( () => status( form, 1, 4 ) == "finished" );
+			form.Close();
+			Assert.Equal( "", File.ReadAllText( "youTubeDLFrontEnd_downloads.txt" ) );
+
+			File.WriteAllText( "youTubeDLFrontEnd_downloads.txt", baseUrl + "a.mp4" );
+			form = start( ini.Replace( "rememberDownloads: True", "rememberDownloads: False" ) );
+			Assert.Empty( field<ListView>( form, "downloadList" ).Items );
+			form.Dispose();
+		}
+
+		[Fact]
+		public void watchClipboardQueuesEachCopiedUrlOnce() {
+			youTubeDLFrontEnd form = start( "pathToYoutubeDL: " + ytdl + "\nmaxDownloadThreads: 1\n" );
+			field<CheckBox>( form, "watchClipboardCheck" ).Checked = true;
+			Assert.Contains( "watchClipboard: True", File.ReadAllText( "youTubeDLFrontEnd_settings.ini" ) );
+			pump( 1.5 );
+			Clipboard.SetText( baseUrl + "a.mp4" );
+			pump( 1.5 );
+			Clipboard.SetText( baseUrl + "a.mp4" );
+			pump( 1.5 );
+			Clipboard.SetText( "plain words" );
+			pump( 1.5 );
+			ListView list = field<ListView>( form, "downloadList" );
+			Assert.Single( list.Items );
+			Assert.Equal( baseUrl + "a.mp4", status( form, 0, 1 ) );
 			form.Dispose();
 		}
 	}
