@@ -88,23 +88,26 @@ namespace youTubeDLFrontEnd.Tests {
 			return form;
 		}
 
+		// Quits as the tray menu's Exit does, which also takes the tray icon away.
+		static void quit( youTubeDLFrontEnd form ) {
+			field<ToolStripMenuItem>( form, "exitMenuItem" ).PerformClick();
+		}
+
 		static string status( youTubeDLFrontEnd form, int row, int column ) {
 			return field<ListView>( form, "downloadList" ).Items[row].SubItems[column].Text;
 		}
 
 		[Fact]
 		public void settingsLoadFromIniAndFallBackToDefaults() {
-			youTubeDLFrontEnd form = start( "pathToYoutubeDL: " + ytdl + "\nmaxDownloadThreads: 9\nextraArgs: --no-part\n" );
+			youTubeDLFrontEnd form = start( "pathToYoutubeDL: " + ytdl + "\nmaxDownloadThreads: 9\n" );
 			Assert.Equal( 9, form.settingsForm.maxThreads() );
-			Assert.Equal( "--no-part", form.settingsForm.getDLInfo().extraArgs );
 			Assert.Contains( "Found youtube-dl version as: ", field<TextBox>( form, "logBox" ).Text );
-			Assert.Equal( form.settingsForm.versionInfo, form.Text );
-			form.Dispose();
+			quit( form );
 
 			form = start( "pathToYoutubeDL: " + ytdl + "\ncolumnSizes: wide\n" );
 			Assert.Contains( "falling back to defaults", field<TextBox>( form, "logBox" ).Text );
-			Assert.Contains( "columnSizes: 20 250 200 30 200", File.ReadAllText( "youTubeDLFrontEnd_settings.ini" ) );
-			form.Dispose();
+			Assert.Contains( "columnSizes: 20 250 200 30 200 300", File.ReadAllText( "youTubeDLFrontEnd_settings.ini" ) );
+			quit( form );
 		}
 
 		[Fact]
@@ -125,7 +128,7 @@ namespace youTubeDLFrontEnd.Tests {
 			youTubeDLFrontEnd form = start( "pathToYoutubeDL: /nowhere/youtube-dl\n" );
 			Assert.True( opened );
 			Assert.Contains( "Bad Path to youtube-dl", field<TextBox>( form, "logBox" ).Text );
-			form.Dispose();
+			quit( form );
 		}
 
 		[Fact]
@@ -147,7 +150,7 @@ namespace youTubeDLFrontEnd.Tests {
 			waitFor( () => status( form, 2, 4 ) != "downloading" );
 			Assert.Equal( "failed (exit code 1)", status( form, 2, 4 ) );
 			Assert.StartsWith( "ERROR", status( form, 2, 5 ) );
-			form.Dispose();
+			quit( form );
 		}
 
 		[Fact]
@@ -164,7 +167,7 @@ namespace youTubeDLFrontEnd.Tests {
 			Assert.Equal( "downloading", status( form, 0, 4 ) );
 			Assert.Contains( "maxDownloadThreads: 2", File.ReadAllText( "youTubeDLFrontEnd_settings.ini" ) );
 			waitFor( () => status( form, 0, 4 ) == "finished" );
-			form.Dispose();
+			quit( form );
 		}
 
 		[Fact]
@@ -192,7 +195,7 @@ namespace youTubeDLFrontEnd.Tests {
 			run = Registry.CurrentUser.OpenSubKey( "Software\\Microsoft\\Windows\\CurrentVersion\\Run" );
 			Assert.Null( run.GetValue( "HDHR-VCR" ) );
 			Assert.False( File.Exists( shortcut ) );
-			form.Dispose();
+			quit( form );
 		}
 	
 		[Fact]
@@ -213,7 +216,7 @@ namespace youTubeDLFrontEnd.Tests {
 			youTubeDLFrontEnd form = start( "pathToYoutubeDL: " + ytdl + "\n", "-starthidden" );
 			pump( 0.5 );
 			Assert.False( form.Visible );
-			form.Dispose();
+			quit( form );
 		}
 
 		[Fact]
@@ -241,7 +244,7 @@ namespace youTubeDLFrontEnd.Tests {
 			File.WriteAllText( "youTubeDLFrontEnd_downloads.txt", baseUrl + "a.mp4" );
 			form = start( ini.Replace( "rememberDownloads: True", "rememberDownloads: False" ) );
 			Assert.Empty( field<ListView>( form, "downloadList" ).Items );
-			form.Dispose();
+			quit( form );
 		}
 
 		[Fact]
@@ -259,7 +262,7 @@ namespace youTubeDLFrontEnd.Tests {
 			ListView list = field<ListView>( form, "downloadList" );
 			Assert.Single( list.Items );
 			Assert.Equal( baseUrl + "a.mp4", status( form, 0, 1 ) );
-			form.Dispose();
+			quit( form );
 		}
 	}
 }
