@@ -28,6 +28,7 @@ namespace youTubeDLFrontEnd {
 		public string versionInfo;
         public string appName;
         public int[] columnSizes;
+        private System.Threading.Timer versionTimer;
 
 		/// <summary>
 		/// Defaults are set before InitializeComponent. columnSizes must be assigned before
@@ -101,10 +102,10 @@ namespace youTubeDLFrontEnd {
             try {
                 if ( startWithWindows ) {
                     Microsoft.Win32.Registry.CurrentUser.OpenSubKey( "Software\\Microsoft\\Windows\\CurrentVersion\\Run", true ).
-                                                        SetValue( "HDHR-VCR", "\"" + Application.ExecutablePath + "\" -starthidden", RegistryValueKind.String );
+                                                        SetValue( appName, "\"" + Application.ExecutablePath + "\" -starthidden", RegistryValueKind.String );
                 } else {
                     Microsoft.Win32.Registry.CurrentUser.OpenSubKey( "Software\\Microsoft\\Windows\\CurrentVersion\\Run", true ).
-                                                        DeleteValue( "HDHR-VCR", false );
+                                                        DeleteValue( appName, false );
                 }
             } catch ( Exception e1 ) {
                 parentForm.logger.add( "Could net set registry key to run on startup. " + e1.ToString() );
@@ -430,14 +431,19 @@ namespace youTubeDLFrontEnd {
 
         private void updateBtn_Click( object sender, EventArgs e ) {
             checkExePath();
-            Process ytdlProcess = Process.Start( pathToYoutubeDLBox.Text, "-U" );
-            // Waits up to 65 seconds for the self-update to finish before the version is checked
-            // again.
-            ytdlProcess.WaitForExit(65000);
+            try {
+                Process ytdlProcess = Process.Start( pathToYoutubeDLBox.Text, "-U" );
+                // Waits up to 65 seconds for the self-update to finish before the version is checked
+                // again.
+                ytdlProcess.WaitForExit(65000);
+            } catch ( Exception ex ) {
+                parentForm.logger.add( "Could not update youtube-dl. " + ex.ToString() );
+                return;
+            }
             versionLabel.Text = "Checking Version...";
-            // Re-reads the version once, 5 seconds later. A period of -1 means the callback never
-            // repeats.
-            System.Threading.Timer timer = new System.Threading.Timer( checkExePath, null, 5000, -1);
+            // Re-reads the version once, 5 seconds later, on the form's thread. A period of -1 means
+            // the callback never repeats; the field keeps the timer alive until then.
+            versionTimer = new System.Threading.Timer( s => BeginInvoke( new TimerCallback( checkExePath ), s ), null, 5000, -1);
         }
 
         private void createShortcutCheck_CheckedChanged( object sender, EventArgs e ) {

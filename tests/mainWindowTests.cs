@@ -110,8 +110,8 @@ namespace youTubeDLFrontEnd.Tests {
 			quit( form );
 		}
 
-		[Fact]
-		public void wrongPathOpensUpdateError() {
+		// Closes the updateError dialog once it opens; the result tells whether it did.
+		static Func<bool> closeUpdateError() {
 			bool opened = false;
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
 			timer.Tick += ( s, e ) => {
@@ -125,8 +125,14 @@ namespace youTubeDLFrontEnd.Tests {
 				}
 			};
 			timer.Start();
+			return () => opened;
+		}
+
+		[Fact]
+		public void wrongPathOpensUpdateError() {
+			Func<bool> opened = closeUpdateError();
 			youTubeDLFrontEnd form = start( "pathToYoutubeDL: /nowhere/youtube-dl\n" );
-			Assert.True( opened );
+			Assert.True( opened() );
 			Assert.Contains( "Bad Path to youtube-dl", field<TextBox>( form, "logBox" ).Text );
 			quit( form );
 		}
@@ -150,6 +156,30 @@ namespace youTubeDLFrontEnd.Tests {
 			waitFor( () => status( form, 2, 4 ) != "downloading" );
 			Assert.Equal( "failed (exit code 1)", status( form, 2, 4 ) );
 			Assert.StartsWith( "ERROR", status( form, 2, 5 ) );
+			quit( form );
+		}
+
+		[Fact]
+		public void updateRereadsVersionOnTheWindowThreadAndSurvivesABadPath() {
+			youTubeDLFrontEnd form = start( "pathToYoutubeDL: " + ytdl + "\n" );
+			settings s = form.settingsForm;
+			field<Button>( form, "settingsBtn" ).PerformClick();
+			TextBox path = field<TextBox>( s, "pathToYoutubeDLBox" );
+			Label version = field<Label>( s, "versionLabel" );
+			File.WriteAllText( "fake-ytdl", "#!/bin/sh\necho 2001.02.03\n" );
+			System.Diagnostics.Process.Start( "chmod", "+x fake-ytdl" ).WaitForExit();
+			path.Text = Path.GetFullPath( "fake-ytdl" );
+			bool otherThread = false;
+			version.TextChanged += ( o, e ) => otherThread |= version.InvokeRequired;
+			field<Button>( s, "updateBtn" ).PerformClick();
+			Assert.Equal( "Checking Version...", version.Text );
+			waitFor( () => version.Text == "2001.02.03" );
+			Assert.False( otherThread );
+
+			path.Text = "/nowhere/youtube-dl";
+			closeUpdateError();
+			field<Button>( s, "updateBtn" ).PerformClick();
+			Assert.Contains( "Could not update youtube-dl", field<TextBox>( form, "logBox" ).Text );
 			quit( form );
 		}
 
@@ -186,14 +216,14 @@ namespace youTubeDLFrontEnd.Tests {
 			field<CheckBox>( s, "createShortcutCheck" ).Checked = true;
 			s.applyFormSettings();
 			RegistryKey run = Registry.CurrentUser.OpenSubKey( "Software\\Microsoft\\Windows\\CurrentVersion\\Run" );
-			Assert.EndsWith( "-starthidden", (string)run.GetValue( "HDHR-VCR" ) );
+			Assert.EndsWith( "-starthidden", (string)run.GetValue( s.appName ) );
 			Assert.Contains( "TargetPath=" + s.exeFile.FullName, File.ReadAllText( shortcut ) );
 
 			field<CheckBox>( s, "startWithWinCheck" ).Checked = false;
 			field<CheckBox>( s, "createShortcutCheck" ).Checked = false;
 			s.applyFormSettings();
 			run = Registry.CurrentUser.OpenSubKey( "Software\\Microsoft\\Windows\\CurrentVersion\\Run" );
-			Assert.Null( run.GetValue( "HDHR-VCR" ) );
+			Assert.Null( run.GetValue( s.appName ) );
 			Assert.False( File.Exists( shortcut ) );
 			quit( form );
 		}
