@@ -521,10 +521,10 @@ namespace youTubeDLFrontEnd {
         /// Returns the path and the extra arguments untrimmed as typed, unlike getExtraArgs.
         /// </summary>
         public downloaderInfo getDLInfo() {
-            downloaderInfo foo = new downloaderInfo();
-            foo.pathToYoutubeDL = pathToYoutubeDLBox.Text;
-            foo.extraArgs = extraArgs.Text;
-            return foo;
+            downloaderInfo info = new downloaderInfo();
+            info.pathToYoutubeDL = pathToYoutubeDLBox.Text;
+            info.extraArgs = extraArgs.Text;
+            return info;
         }
 
         private void ytdlHelp_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e ) {
