@@ -216,7 +216,7 @@ namespace youTubeDLFrontEnd {
                                 Int16.TryParse( settingPair[1], out threadVal );
                                 if ( threadVal < 1 ) { threadVal = 1; }
                                 if ( threadVal > 32 ) { threadVal = 32; }
-                                downloadThreadsNum.Value = (decimal)threadVal;
+                                downloadThreadsNum.Value = threadVal;
                             }
 
                             if ( settingPair[0].ToLower().StartsWith( "extraargs" ) ) {
@@ -490,8 +490,7 @@ namespace youTubeDLFrontEnd {
                     // create shortcut to this program
                     // NOTE: requires reference to Windows Script Host Object Model
                     IWshRuntimeLibrary.WshShell wsh = new IWshRuntimeLibrary.WshShell();
-                    // Requires a COM reference to the Windows Script Host Object Model. Nothing is
-                    // written to disk until Save is called.
+                    // Nothing is written to disk until Save is called.
                     IWshRuntimeLibrary.IWshShortcut shortcut = (IWshRuntimeLibrary.IWshShortcut)wsh.CreateShortcut( shortcutLocation );
                     shortcut.Description = "Shortcut for " + appName;
                     shortcut.WorkingDirectory = Path.GetDirectoryName( exeFile.FullName );
@@ -532,8 +531,6 @@ namespace youTubeDLFrontEnd {
                 "NOTE: --ignore-errors and --newline are required and are sent automatically." + Environment.NewLine + Environment.NewLine +
                 "The help text from youtube-dl.exe follows: " + Environment.NewLine + Environment.NewLine + Environment.NewLine;
             ProcessStartInfo psi = new ProcessStartInfo();
-            
-            psi = new ProcessStartInfo();
             psi.CreateNoWindow = true;
             psi.UseShellExecute = false;
             psi.FileName = pathToYoutubeDLBox.Text;
